@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Model.Request
 {
@@ -38,9 +39,9 @@ namespace Model.Request
             this.shoptype = shoptype;
             this.account = account.Trim();
             this.amount = amount;
-            // seprice is derived from amount with two decimals and group separators in the current
-            // culture, e.g. 50 gives "50.00" and 1000 gives "1,000.00".
-            this.seprice = amount.ToString("N2");
+            // seprice is derived from amount with two decimals, no group separators and a '.' mark in
+            // any culture, e.g. 50 gives "50.00" and 1000 gives "1000.00".
+            this.seprice = amount.ToString("F2", CultureInfo.InvariantCulture);
             this.partner = 0;
             this.paypass = paypass;
             // source, mac and ukey start as "PC" and empty strings, so callers override them only

@@ -16,11 +16,12 @@ namespace Model.Tests
             return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
         }
 
-        // seprice follows the current culture, so submit requests are built under en-US.
-        private static SubmitRequest SubmitInEnglish(string account, int amount)
+        // seprice must not follow the current culture, so submit requests are built under de-DE
+        // (',' decimal mark, '.' group separator).
+        private static SubmitRequest SubmitInGerman(string account, int amount)
         {
             var saved = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try { return new SubmitRequest(1001, "abc", " O1 ", 1, account, amount, " pay "); }
             finally { CultureInfo.CurrentCulture = saved; }
         }
@@ -147,7 +148,7 @@ namespace Model.Tests
         [Fact]
         public void SubmitOrder()
         {
-            var request = SubmitInEnglish(" 13800000001 ", 50);
+            var request = SubmitInGerman(" 13800000001 ", 50);
             Assert.Equal(1001, request.userid);
             Assert.Equal("abc", request.token);
             Assert.Equal(" O1 ", request.orderid);
@@ -193,13 +194,13 @@ namespace Model.Tests
             Assert.Throws<NullReferenceException>(() => new LoginRequest(null, "secret", "1"));
             Assert.Throws<NullReferenceException>(() => new LoginRequest("alice", null, "1"));
             Assert.Throws<NullReferenceException>(() => new MbdetailRequest(1001, "abc", null));
-            Assert.Throws<NullReferenceException>(() => SubmitInEnglish(null, 50));
+            Assert.Throws<NullReferenceException>(() => SubmitInGerman(null, 50));
         }
 
         [Fact]
-        public void SepriceHasGroupSeparators()
+        public void SepriceHasNoGroupSeparators()
         {
-            Assert.Equal("1,000.00", SubmitInEnglish("13800000001", 1000).seprice);
+            Assert.Equal("1000.00", SubmitInGerman("13800000001", 1000).seprice);
         }
     }
 }
